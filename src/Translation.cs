@@ -1,0 +1,127 @@
+using System.Text.RegularExpressions;
+using System;
+
+namespace Extra
+{
+    /// <summary>
+    /// Holds one fixed phrase in three languages; which one is returned depends on the language
+    /// index from Text.GetLanguage().
+    /// </summary>
+    public class Translation
+    {
+        public string mFR;
+        public string mES;
+        public string mPT;
+        public Translation(string inFR, string inES, string inPT)
+        {
+            mFR = inFR;
+            mES = inES;
+            mPT = inPT;
+        }
+
+        /// <summary>
+        /// Index 2 gives Spanish and 3 gives French; 5 and every other index, 0 included, fall
+        /// through to Portuguese.
+        /// </summary>
+        public string GetTranslation()
+        {
+            switch(Text.GetLanguage())
+            {
+                case 2:
+                    return mES;
+                case 3:
+                    return mFR;
+                case 5:
+                default:
+                    return mPT;
+            }
+        }
+    }
+
+    public class Replacement
+    {
+        public Entry mEN;
+        public Entry mFR;
+        public Entry mES;
+        public Entry mPT;
+
+        public Replacement(Entry inEN, Entry inFR, Entry inES, Entry inPT)
+        {
+            mEN = inEN;
+            mFR = inFR;
+            mES = inES;
+            mPT = inPT;
+        }
+
+        /// <summary>
+        /// Only the English pattern is tested, so a phrase already in another language never
+        /// matches here.
+        /// </summary>
+        public bool Found(string inText)
+        {
+            return mEN.mRegex.IsMatch(inText);
+        }
+
+        /// <summary>
+        /// Swaps each fixed English chunk for the chunk at the same index, leaving the numbers
+        /// between them in place. For example, "Win {0} games" yields the chunks "Win " and "
+        /// games", so "Win 12 games" keeps 12. An unknown language returns the text unchanged, and
+        /// a failure returns whatever was replaced before it.
+        /// </summary>
+        public string GetTranslation(string inText)
+        {
+            Extra.Entry entry;
+            switch (Text.GetLanguage())
+            {
+                case 2:
+                    entry = mES;
+                    break;
+                case 3:
+                    entry = mFR;
+                    break;
+                case 5:
+                    entry = mPT;
+                    break;
+                default:
+                    return inText;
+            }
+            
+            string result = inText;
+            
+            try 
+            {
+                for (int i = 0; i < mEN.mChunks.Length; i++)
+                {
+                    // Empty chunks, which appear when a placeholder opens or closes the phrase,
+                    // are skipped because Replace rejects an empty search string.
+                    if (mEN.mChunks[i].Length > 0)
+                    {
+                        result = result.Replace(mEN.mChunks[i], entry.mChunks[i]);
+                    }
+                }
+            } 
+            catch (Exception) 
+            {
+            }
+            return result;
+        }
+    }
+
+    public class Entry
+    {
+        public Regex mRegex;
+        public string[] mChunks;
+
+        /// <summary>
+        /// Both {0} and {1} become \d+, so the chunk count is the number of placeholders plus one,
+        /// and all four entries of a Replacement must keep the same count.
+        /// </summary>
+        public Entry(string inText)
+        {
+            string text = inText.Replace("{0}", "\\d+");
+            text = text.Replace("{1}", "\\d+");
+            mRegex = new Regex(text);
+            mChunks = text.Split(new string[] { "\\d+" }, StringSplitOptions.None);
+        }
+    }
+}
