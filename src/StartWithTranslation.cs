@@ -14,15 +14,15 @@ namespace Extra
         {
             // The language is read on every call, so a change of game language takes effect
             // without rebuilding this object.
-            switch (global::Text.GetLanguage())
+            switch (Text.GetLanguage())
             {
-                case global::Text.Language.English:
+                case Text.LANGUAGE_EN:
                     return this.mEN;
-                case global::Text.Language.French:
+                case Text.LANGUAGE_FR:
                     return this.mFR;
-                case global::Text.Language.Spanish:
+                case Text.LANGUAGE_ES:
                     return this.mES;
-                case global::Text.Language.Portuguese:
+                case Text.LANGUAGE_PT:
                     return this.mPT;
             }
             // Any language outside these four, including ones added to the enum later, falls back
