@@ -347,9 +347,7 @@ namespace Extra {
 						"Lleva la Llama a traves de {0} portales.",
 						"Carregue a chama atraves de {0} portais."
 					));
-					// This key has no final period while its translations do. An input with a
-					// period does not hit this entry and goes on to the templates.
-					sTranslations.Add("Clear {0} areas in {1} seconds", new Translation(
+					sTranslations.Add("Clear {0} areas in {1} seconds.", new Translation(
 						"Nettoyer {0} zones en {1} secondes.",
 						"Despeja {0} areas en {1} segundos.",
 						"Desobstruir {0} areas em {1} segundo."
@@ -775,14 +773,13 @@ namespace Extra {
 						"Mejor puntuacion: <color",
 						"Melhor pontuacao: <color"
 					));
-					// The English prefix here stops before "<color" while the Spanish and
-					// Portuguese replacements include it. Whatever follows the prefix is appended
-					// unchanged after the replacement text.
+					// This prefix stops before "<color" in every language. Whatever follows the
+					// prefix is appended unchanged after the replacement text.
 					sStartWith.Add(new StartWithTranslation(
 						"Completion: ",
 						"Completer : ",
-						"Finalizacion: <color",
-						"Conclusao: <color"
+						"Finalizacion: ",
+						"Conclusao: "
 					));
 					sStartWith.Add(new StartWithTranslation(
 						"Critter Slots: <color",
@@ -837,8 +834,8 @@ namespace Extra {
 					sStartWith.Add(new StartWithTranslation(
 						"Deaths by Spinning Turret:",
 						"Deces dus a la tourelle tournante :",
-						"Muertes por torreta giratoria: <color",
-						"Mortes por torre giratoria: <color"
+						"Muertes por torreta giratoria:",
+						"Mortes por torre giratoria:"
 					));
 					sStartWith.Add(new StartWithTranslation(
 						"Goals: <color",

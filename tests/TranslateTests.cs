@@ -25,6 +25,18 @@ namespace Extra.Tests
             }
         }
 
+        [Theory]
+        [InlineData(Text.LANGUAGE_ES, "Finalizacion: <color #FFFFFFFF>80%</color>", "Muertes por torreta giratoria: <color #FFFFFFFF>3</color>")]
+        [InlineData(Text.LANGUAGE_PT, "Conclusao: <color #FFFFFFFF>80%</color>", "Mortes por torre giratoria: <color #FFFFFFFF>3</color>")]
+        public void ShortPrefixesAndThePeriodKeyTranslateOnce(int inLanguage, string inCompletion, string inDeaths)
+        {
+            Text.sLanguage = inLanguage;
+            Assert.Equal(inCompletion, Wrapper.Translate("Completion: <color #FFFFFFFF>80%</color>"));
+            Assert.Equal(inDeaths, Wrapper.Translate("Deaths by Spinning Turret: <color #FFFFFFFF>3</color>"));
+            Text.sLanguage = Text.LANGUAGE_FR;
+            Assert.Equal("Nettoyer {0} zones en {1} secondes.", Wrapper.Translate("Clear {0} areas in {1} seconds."));
+        }
+
         [Fact]
         public void EnglishLeavesEveryTextUnchanged()
         {
