@@ -1,5 +1,4 @@
 using System;
-using Extra;
 using Xunit;
 
 // Text keeps its language and tables in statics.
