@@ -56,6 +56,8 @@ namespace Extra.Tests
             Wrapper.Translate("Restart the run?");
             Assert.Equal("Casser 12 blocs en une seule course", Wrapper.TranslateSetItemForMission("Break 12 blocks in a single run"));
             Assert.Equal("Restart the run?", Wrapper.TranslateSetItemForMission("Restart the run?"));
+            Text.sReplacements.Insert(0, new Replacement(new Entry("Win {0} games (total)."), new Entry("Gagner {0} parties (total)."), new Entry("{0}"), new Entry("{0}")));
+            Assert.Equal("Gagner 3 parties (total).", Wrapper.TranslateSetItemForMission("Win 3 games (total)."));
         }
 
         [Fact]
