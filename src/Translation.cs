@@ -20,18 +20,18 @@ namespace Extra
         }
 
         /// <summary>
-        /// Index 2 gives Spanish and 3 gives French; 5 and every other index, 0 included, fall
-        /// through to Portuguese.
+        /// LANGUAGE_ES gives Spanish and LANGUAGE_FR gives French; LANGUAGE_PT and every other
+        /// index, LANGUAGE_EN included, fall through to Portuguese.
         /// </summary>
         public string GetTranslation()
         {
             switch(Text.GetLanguage())
             {
-                case 2:
+                case Text.LANGUAGE_ES:
                     return mES;
-                case 3:
+                case Text.LANGUAGE_FR:
                     return mFR;
-                case 5:
+                case Text.LANGUAGE_PT:
                 default:
                     return mPT;
             }
@@ -73,13 +73,13 @@ namespace Extra
             Extra.Entry entry;
             switch (Text.GetLanguage())
             {
-                case 2:
+                case Text.LANGUAGE_ES:
                     entry = mES;
                     break;
-                case 3:
+                case Text.LANGUAGE_FR:
                     entry = mFR;
                     break;
-                case 5:
+                case Text.LANGUAGE_PT:
                     entry = mPT;
                     break;
                 default:
