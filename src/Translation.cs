@@ -70,7 +70,7 @@ namespace Extra
         /// </summary>
         public string GetTranslation(string inText)
         {
-            Extra.Entry entry;
+            Entry entry;
             switch (Text.GetLanguage())
             {
                 case Text.LANGUAGE_ES:
