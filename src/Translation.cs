@@ -114,15 +114,15 @@ namespace Extra
 
         /// <summary>
         /// Both {0} and {1} become \d+, so the chunk count is the number of placeholders plus one,
-        /// and all four entries of a Replacement must keep the same count. The rest of the phrase
-        /// is matched literally.
+        /// and all four entries of a Replacement must keep the same count. The regex joins
+        /// the chunks, each matched literally, with \d+.
         /// </summary>
         public Entry(string inText)
         {
             string text = inText.Replace("{0}", "\\d+");
             text = text.Replace("{1}", "\\d+");
-            mRegex = new Regex(Regex.Escape(inText).Replace("\\{0}", "\\d+").Replace("\\{1}", "\\d+"));
             mChunks = text.Split(new string[] { "\\d+" }, StringSplitOptions.None);
+            mRegex = new Regex(string.Join("\\d+", Array.ConvertAll(mChunks, Regex.Escape)));
         }
     }
 }
